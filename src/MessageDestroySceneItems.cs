@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MessageDestroySceneItems : Message{
+	
+	public MessageDestroySceneItems():base("destroySceneItems"){
+		
+	}
+}
