@@ -7,10 +7,10 @@ public class Message{
 
 	
 	
-	public Message(string type){
+	public Message(string type, bool send = true){
 		listenerType = type;
 		functionName = "_" + this.GetType().ToString().Substring(7);
-		if(Messenger.instance){
+		if(send && Messenger.instance){
 			Messenger.instance.Send(this);			
 		}
 		

@@ -36,7 +36,8 @@ public class SplashScreenController : MonoBehaviour {
 		yield return new WaitForSeconds (1.5f);
 		 
 		 
-		StartCoroutine(loadLevel());
+		if(isLoading==false)
+			StartCoroutine(loadLevel());
 		
 	}
 	

@@ -58,11 +58,11 @@ public class loadingScreenPart1 : MonoBehaviour {
 			
 			guiTexture.pixelInset=_rect3;
 		
+		addAlpha();
 	}
 	
 	public void  Update ()
 	{
-		addAlpha();
 	}
 	
 	

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 
 [System.Serializable]
 public class loadingWait : MonoBehaviour {
@@ -8,10 +7,8 @@ public class loadingWait : MonoBehaviour {
 		Messenger.instance.Listen("loadingWait", this);
 	}
 	
-	public IEnumerator _LoadingComplete (MessageLoadingComplete msg)
+	public void _LoadingComplete (MessageLoadingComplete msg)
 	{
-		yield return null;
-		
 		Application.LoadLevel(msg.level);
 	}
 }

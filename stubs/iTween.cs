@@ -9,7 +9,6 @@ public class iTween : MonoBehaviour {
 	float from, elapsed;
 
 	public static void ColorTo (GameObject target, Hashtable args) {
-		if (target.GetComponent<iTween>()) return;
 		var tween = target.AddComponent<iTween>();
 		tween.args = args;
 		tween.from = tween.alpha;

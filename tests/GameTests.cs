@@ -7,6 +7,8 @@ using Xunit;
 public class Receiver : MonoBehaviour {
 	public int count;
 	public void _DestroySceneItems (Message msg) { count++; }
+	public List<int> levels = new List<int>();
+	public void _LoadingComplete (MessageLoadingComplete msg) { levels.Add(msg.level); }
 }
 
 public class GameTests {
@@ -124,6 +126,15 @@ public class GameTests {
 		Assert.Empty(loaded);
 		Run(0.1);
 		Assert.Equal(new[] { 2 }, loaded);
+	}
+
+	[Fact]
+	public void LoadingScreenAnnouncesItsLevelOnce () {
+		var listener = new GameObject().AddComponent<Receiver>();
+		new GameObject().AddComponent<Messenger>().Listen("loadingWait", listener);
+		AddScreen<loadingScreenPart1>(0).loadingScene = 2;
+		Run(4);
+		Assert.Equal(new[] { 2 }, listener.levels);
 	}
 
 	[Fact]
