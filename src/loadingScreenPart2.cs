@@ -20,36 +20,32 @@ public class loadingScreenPart2 : MonoBehaviour {
 		screenWidth=Camera.main.pixelWidth;
 		screenHeight=Camera.main.pixelHeight;
 
-		var tempX=-(screenWidth/2);
 		
 		
 			var _rect1=guiTexture.pixelInset;
-			_rect1.x=tempX;
+			_rect1.x=-(screenWidth/2);
 			
 			guiTexture.pixelInset=_rect1;
 			
-		var tempY=-(screenHeight/2);
 		
 		
 			var _rect2=guiTexture.pixelInset;
-			_rect2.y=tempY;
+			_rect2.y=-(screenHeight/2);
 			
 			guiTexture.pixelInset=_rect2;
 						
 		
-		var tempW=screenWidth;
 		
 			var _rect=guiTexture.pixelInset;
-			_rect.width=tempW;
+			_rect.width=screenWidth;
 			
 			guiTexture.pixelInset=_rect;
 						
 		
 		
-		var tempH=screenHeight;
 		
 			var _rect3=guiTexture.pixelInset;
-			_rect3.height=tempH;
+			_rect3.height=screenHeight;
 			
 			guiTexture.pixelInset=_rect3;
 			
