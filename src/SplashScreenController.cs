@@ -9,10 +9,9 @@ public class SplashScreenController : MonoBehaviour {
 	public void Awake ()
 	{
         	
-		float a=0;
 		
 		var temp = logoTransform.gameObject.renderer.material.color;
-		temp.a=a;
+		temp.a=0;
 		
 		logoTransform.gameObject.renderer.material.color=temp;
 		logoTransform.gameObject.renderer.material.renderQueue=3300;
@@ -27,9 +26,8 @@ public class SplashScreenController : MonoBehaviour {
 		for(var i=0;i<20;i++) 
 		{
 			yield return new WaitForSeconds (0.02f);
-			var a=(logoTransform.gameObject.renderer.material.color.a+0.05f);
 			var temp = logoTransform.gameObject.renderer.material.color;
-			temp.a=a;
+			temp.a+=0.05f;
 			logoTransform.gameObject.renderer.material.color=temp;
 		}
 
@@ -55,9 +53,8 @@ public class SplashScreenController : MonoBehaviour {
 	
 	public IEnumerator loadLevel ()
 	{
-		var a=1;
 		 var temp = logoTransform.gameObject.renderer.material.color;
-		temp.a=a;	
+		temp.a=1;	
 		logoTransform.gameObject.renderer.material.color=temp;
 		 
 		isLoading=true;
